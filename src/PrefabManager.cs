@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class PrefabManager : MonoBehaviour
+{
+    public int row;
+    public int col;
+}

@@ -1207,9 +1207,9 @@ public class TileGrid : MonoBehaviour
 
                     while (col4 >= 0)
                     {
+                        objectFound3 = false;
                         if (col4 >= 2)
                         {
-                            objectFound3 = false;
                             for (int j = colStart3; j <= colEnd3; j++)
                             {
                                 foreach (GameObject i in AllGeneratedObjects)
@@ -1755,7 +1755,7 @@ public class TileGrid : MonoBehaviour
                         objectFound2 = false;
                         if (col2 <= 5)
                         {
-                            for (int j = colStart2; j <= colEnd2; j++)
+                            for (int j = colEnd2; j <= colStart2; j++)
                             {
                                 foreach (GameObject i in AllGeneratedObjects)
                                 {
@@ -1838,7 +1838,7 @@ public class TileGrid : MonoBehaviour
                         objectFound3 = false;
                         if (col4 >= 2)
                         {
-                            for (int j = colStart3; j <= colEnd3; j++)
+                            for (int j = colEnd3; j <= colStart3; j++)
                             {
                                 foreach (GameObject i in AllGeneratedObjects)
                                 {
@@ -3190,7 +3190,7 @@ public class TileGrid : MonoBehaviour
                     while (col4 <= ClickedObject[0].GetComponent<PrefabManager>().row)
                     {
                         objectFound3 = false;
-                        for (int j = colStart3; j <= colEnd3; j++)
+                        for (int j = colEnd3; j <= colStart3; j++)
                         {
                             foreach (GameObject i in AllGeneratedObjects)
                             {

@@ -125,4 +125,40 @@ public class TileGridTests
         Assert.Equal(72, Listed(scene, "AllGeneratedObjects").Count);
         Assert.Empty(Listed(scene, "ClickedObject"));
     }
+
+    // Places are (row, col) pairs; the tiles at "removed" are taken off the board first.
+    [Theory]
+    [InlineData(2, 10, 4, 5, new[] { 3, 10, 4, 10, 5, 10, 5, 5 }, false)]
+    [InlineData(3, 10, 5, 5, new[] { 2, 10, 2, 5, 3, 5, 4, 5 }, false)]
+    [InlineData(5, 10, 2, 5, new[] { 3, 10, 4, 10, 3, 5 }, false)]
+    [InlineData(5, 3, 3, 8, new[] { 4, 3, 3, 3, 2, 3, 1, 3, 2, 8, 1, 8 }, true)]
+    public void PairWithATurnOrDetourGetsTheSameAnswerInEitherClickOrder(int rowA, int colA, int rowB, int colB, int[] removed, bool clear)
+    {
+        foreach (bool aFirst in new[] { true, false })
+        {
+            Scene scene = Scene.Load();
+            for (int i = 0; i < removed.Length; i += 2)
+            {
+                GameObject tile = scene.Tile(removed[i], removed[i + 1]);
+                UnityEngine.Object.Destroy(tile);
+                Listed(scene, "AllGeneratedObjects").Remove(tile);
+                Listed(scene, "SelectedGeneratedObjects").Remove(tile);
+            }
+            GameObject a = scene.Tile(rowA, colA), b = scene.Tile(rowB, colB);
+            Give(scene.Sprites[0], a, b);
+
+            scene.Click(aFirst ? rowA : rowB, aFirst ? colA : colB);
+            scene.Click(aFirst ? rowB : rowA, aFirst ? colB : colA);
+
+            if (clear)
+            {
+                Assert.Null(scene.Tile(rowA, colA));
+                Assert.Null(scene.Tile(rowB, colB));
+            }
+            else
+            {
+                AssertNotChosen(a, b);
+            }
+        }
+    }
 }

@@ -38,7 +38,7 @@ namespace UnityEngine.UI
 
             public void Invoke()
             {
-                foreach (Action call in listeners.ToArray())
+                foreach (Action call in listeners)
                 {
                     call();
                 }

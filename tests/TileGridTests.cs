@@ -26,7 +26,7 @@ public class TileGridTests
         return (List<GameObject>)typeof(TileGrid).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(scene.Grid);
     }
 
-    private static void AssertNotChosen(params GameObject[] tiles)
+    private static void AssertStillOnBoardUnselected(params GameObject[] tiles)
     {
         foreach (GameObject tile in tiles)
         {
@@ -121,7 +121,7 @@ public class TileGridTests
         scene.Click(row1, col1);
         scene.Click(row2, col2);
 
-        AssertNotChosen(first, second);
+        AssertStillOnBoardUnselected(first, second);
         Assert.Equal(72, Listed(scene, "AllGeneratedObjects").Count);
         Assert.Empty(Listed(scene, "ClickedObject"));
     }
@@ -157,7 +157,7 @@ public class TileGridTests
             }
             else
             {
-                AssertNotChosen(a, b);
+                AssertStillOnBoardUnselected(a, b);
             }
         }
     }

@@ -177,13 +177,6 @@ namespace UnityEngine
         {
             return positions[index];
         }
-
-        internal override Component CloneFor(GameObject owner)
-        {
-            LineRenderer copy = (LineRenderer)base.CloneFor(owner);
-            copy.positions = (Vector3[])positions.Clone();
-            return copy;
-        }
     }
 
     public struct Vector3

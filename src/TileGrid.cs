@@ -119,8 +119,8 @@ public class TileGrid : MonoBehaviour
                 if (((ClickedObject[0].GetComponent<PrefabManager>().row == 1 && ClickedObject[1].GetComponent<PrefabManager>().row == 1) ||
                     (ClickedObject[0].GetComponent<PrefabManager>().col == 1 && ClickedObject[1].GetComponent<PrefabManager>().col == 1)))
                 {
-                    Vector3 worldPosition1 = parentTransform.TransformPoint(ClickedObject[0].transform.position);
-                    Vector3 worldPosition2 = parentTransform.TransformPoint(ClickedObject[1].transform.position);
+                    Vector3 worldPosition1 = ClickedObject[0].transform.position;
+                    Vector3 worldPosition2 = ClickedObject[1].transform.position;
                     DrawLineBetweenObjects(worldPosition1, worldPosition2);
                     Destroy(ClickedObject[0]);
                     Destroy(ClickedObject[1]);
@@ -625,7 +625,7 @@ public class TileGrid : MonoBehaviour
                     {
                         inside = true;
                         objectFound = false;
-                        if (k >= 1)
+                        if (k >= 2)
                         {
                             for (int j = row; j <= colEnd; j++)
                             {
@@ -698,7 +698,7 @@ public class TileGrid : MonoBehaviour
                     {
                         inside2 = true;
                         objectFound2 = false;
-                        if (col2 <= 12)
+                        if (col2 <= 11)
                         {
                             for (int j = row2; j <= colEnd2; j++)
                             {
@@ -813,7 +813,7 @@ public class TileGrid : MonoBehaviour
                     {
                         inside = true;
                         objectFound = false;
-                        if (k >= 1)
+                        if (k >= 2)
                         {
                             for (int j = row; j <= colEnd; j++)
                             {
@@ -886,7 +886,7 @@ public class TileGrid : MonoBehaviour
                     {
                         inside2 = true;
                         objectFound2 = false;
-                        if (col2 <= 12)
+                        if (col2 <= 11)
                         {
                             for (int j = row2; j <= colEnd2; j++)
                             {
@@ -2838,6 +2838,84 @@ public class TileGrid : MonoBehaviour
                         return;
                     }
                     Debug.Log("els222");
+                    bool objectFound3 = false;
+                    int rowStart3 = ClickedObject[0].GetComponent<PrefabManager>().row;
+                    int rowEnd3 = ClickedObject[1].GetComponent<PrefabManager>().row;
+
+                    int colStart3 = ClickedObject[0].GetComponent<PrefabManager>().col;
+                    int colEnd3 = ClickedObject[1].GetComponent<PrefabManager>().col;
+                    int col4 = ClickedObject[0].GetComponent<PrefabManager>().row - 1;
+
+                    while (col4 >= 0)
+                    {
+                        objectFound3 = false;
+                        if (col4 >= 2)
+                        {
+                            for (int j = colStart3; j <= colEnd3; j++)
+                            {
+                                foreach (GameObject i in AllGeneratedObjects)
+                                {
+                                    if (i.GetComponent<PrefabManager>().row == col4 && i.GetComponent<PrefabManager>().col == j)
+                                    {
+                                        Debug.Log("if condition works");
+                                        BetweenObjects.Add(i);
+                                        objectFound3 = true;
+                                    }
+                                }
+                            }
+                        }
+                        for (int m = col4; m < rowStart3; m++)
+                        {
+                            foreach (GameObject n in AllGeneratedObjects)
+                            {
+                                if (n.GetComponent<PrefabManager>().col == colStart3 && n.GetComponent<PrefabManager>().row == m)
+                                {
+                                    Debug.Log("if condition works");
+                                    BetweenObjects.Add(n);
+                                    objectFound3 = true;
+                                }
+                            }
+                        }
+                        for (int m = col4; m < rowEnd3; m++)
+                        {
+                            foreach (GameObject n in AllGeneratedObjects)
+                            {
+                                if (n.GetComponent<PrefabManager>().col == colEnd3 && n.GetComponent<PrefabManager>().row == m)
+                                {
+                                    Debug.Log("if condition works");
+                                    BetweenObjects.Add(n);
+                                    objectFound3 = true;
+                                }
+                            }
+                        }
+                        if (objectFound3)
+                        {
+                            Debug.Log("Objects found between rows " + rowStart3 + " and " + (rowStart3 + 1));
+                            BetweenObjects.Clear();
+                        }
+                        else
+                        {
+                            Debug.Log("No objects between rows " + rowStart3 + " and " + (rowStart3 + 1));
+                            objectFound3 = false;
+                            break; // If no object is found in the next pair of rows, exit the loop
+                        }
+                        col4 = col4 - 1;
+                        Debug.Log("Row = " + col4);
+                    }
+                    Debug.Log("Obj found = " + objectFound3);
+                    if (!objectFound3)
+                    {
+                        Debug.Log("No objects found between any rows in if");
+                        Destroy(ClickedObject[0]);
+                        Destroy(ClickedObject[1]);
+                        AllGeneratedObjects.Remove(ClickedObject[0]);
+                        AllGeneratedObjects.Remove(ClickedObject[1]);
+                        SelectedGeneratedObjects.Remove(ClickedObject[0]);
+                        SelectedGeneratedObjects.Remove(ClickedObject[1]);
+                        ClickedObject.Clear();
+                        BetweenObjects.Clear();
+                        return;
+                    }
                     Debug.Log("obj found else of else");
                     ClickedObject[0].GetComponent<Button>().interactable = true;
                     ClickedObject[1].GetComponent<Button>().interactable = true;
@@ -3482,6 +3560,87 @@ public class TileGrid : MonoBehaviour
                         return;
                     }
 
+                    bool objectFound5 = false;
+                    int rowStart5 = ClickedObject[1].GetComponent<PrefabManager>().row;
+                    int rowEnd5 = ClickedObject[0].GetComponent<PrefabManager>().row;
+
+                    int colStart5 = ClickedObject[1].GetComponent<PrefabManager>().col;
+                    int colEnd5 = ClickedObject[0].GetComponent<PrefabManager>().col;
+                    int col6 = ClickedObject[0].GetComponent<PrefabManager>().row + 1;
+
+                    while (col6 <= 7)
+                    {
+                        objectFound5 = false;
+                        if (col6 <= 5)
+                        {
+                            for (int j = colStart5; j <= colEnd5; j++)
+                            {
+                                foreach (GameObject i in AllGeneratedObjects)
+                                {
+                                    if (i.GetComponent<PrefabManager>().row == col6 && i.GetComponent<PrefabManager>().col == j)
+                                    {
+                                        Debug.Log("if condition works");
+                                        BetweenObjects.Add(i);
+                                        objectFound5 = true;
+                                    }
+                                }
+                            }
+                        }
+                        for (int m = rowStart5 + 1; m <= col6; m++)
+                        {
+                            foreach (GameObject n in AllGeneratedObjects)
+                            {
+                                if (n.GetComponent<PrefabManager>().col == colStart5 && n.GetComponent<PrefabManager>().row == m)
+                                {
+                                    Debug.Log("if condition works");
+                                    Debug.Log("Col " + m);
+                                    BetweenObjects.Add(n);
+                                    objectFound5 = true;
+                                }
+                            }
+                        }
+                        for (int m = rowEnd5 + 1; m <= col6; m++)
+                        {
+                            foreach (GameObject n in AllGeneratedObjects)
+                            {
+                                if (n.GetComponent<PrefabManager>().col == colEnd5 && n.GetComponent<PrefabManager>().row == m)
+                                {
+                                    Debug.Log("if condition works");
+                                    Debug.Log("Col " + m);
+                                    Debug.Log("Col " + ClickedObject[0].GetComponent<PrefabManager>().row);
+                                    BetweenObjects.Add(n);
+                                    objectFound5 = true;
+                                }
+                            }
+                        }
+                        if (objectFound5)
+                        {
+                            Debug.Log("Objects found between rows " + rowStart5 + " and " + (rowStart5 + 1));
+                            BetweenObjects.Clear();
+                        }
+                        else
+                        {
+                            Debug.Log("No objects between rows " + rowStart5 + " and " + (rowStart5 + 1));
+                            objectFound5 = false;
+                            break; // If no object is found in the next pair of rows, exit the loop
+                        }
+                        col6 = col6 + 1;
+                        Debug.Log("Row = " + col6);
+                    }
+                    Debug.Log("Obj found = " + objectFound5);
+                    if (!objectFound5)
+                    {
+                        Debug.Log("No objects found between any rows in if");
+                        Destroy(ClickedObject[0]);
+                        Destroy(ClickedObject[1]);
+                        AllGeneratedObjects.Remove(ClickedObject[0]);
+                        AllGeneratedObjects.Remove(ClickedObject[1]);
+                        SelectedGeneratedObjects.Remove(ClickedObject[0]);
+                        SelectedGeneratedObjects.Remove(ClickedObject[1]);
+                        ClickedObject.Clear();
+                        BetweenObjects.Clear();
+                        return;
+                    }
                     Debug.Log("els 22");
                     Debug.Log("obj found else of else");
                     ClickedObject[0].GetComponent<Button>().interactable = true;

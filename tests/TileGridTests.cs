@@ -132,6 +132,10 @@ public class TileGridTests
     [InlineData(3, 10, 5, 5, new[] { 2, 10, 2, 5, 3, 5, 4, 5 }, false)]
     [InlineData(5, 10, 2, 5, new[] { 3, 10, 4, 10, 3, 5 }, false)]
     [InlineData(5, 3, 3, 8, new[] { 4, 3, 3, 3, 2, 3, 1, 3, 2, 8, 1, 8 }, true)]
+    [InlineData(2, 3, 5, 3, new[] { 2, 1, 2, 2, 5, 1, 5, 2 }, true)]
+    [InlineData(2, 10, 5, 10, new[] { 2, 11, 2, 12, 5, 11, 5, 12 }, true)]
+    [InlineData(2, 2, 3, 7, new[] { 3, 2, 4, 2, 4, 3, 4, 4, 4, 5, 4, 6, 4, 7 }, true)]
+    [InlineData(4, 2, 5, 7, new[] { 3, 2, 3, 3, 3, 4, 3, 5, 3, 6, 3, 7, 4, 7 }, true)]
     public void PairWithATurnOrDetourGetsTheSameAnswerInEitherClickOrder(int rowA, int colA, int rowB, int colB, int[] removed, bool clear)
     {
         foreach (bool aFirst in new[] { true, false })

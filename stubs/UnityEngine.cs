@@ -124,7 +124,7 @@ namespace UnityEngine
 
         public Vector3 position
         {
-            get { return parent == null ? localPosition : parent.TransformPoint(localPosition); }
+            get { return parent == null ? localPosition : parent.position + localPosition; }
             set { localPosition = parent == null ? value : value - parent.position; }
         }
 
@@ -133,11 +133,6 @@ namespace UnityEngine
         public Transform GetChild(int index)
         {
             return children[index];
-        }
-
-        public Vector3 TransformPoint(Vector3 point)
-        {
-            return position + point;
         }
 
         // Keeps the world position, as the engine does by default.

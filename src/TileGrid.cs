@@ -1118,18 +1118,18 @@ public class TileGrid : MonoBehaviour
 
                     int colStart2 = ClickedObject[0].GetComponent<PrefabManager>().col;
                     int colEnd2 = ClickedObject[1].GetComponent<PrefabManager>().col;
-                    int col2 = ClickedObject[0].GetComponent<PrefabManager>().row + 1;
+                    int row2 = ClickedObject[0].GetComponent<PrefabManager>().row + 1;
 
-                    while (col2 <= 7)
+                    while (row2 <= 7)
                     {
                         objectFound2 = false;
-                        if (col2 <= 5)
+                        if (row2 <= 5)
                         {
                             for (int j = colStart2; j <= colEnd2; j++)
                             {
                                 foreach (GameObject i in AllGeneratedObjects)
                                 {
-                                    if (i.GetComponent<PrefabManager>().row == col2 && i.GetComponent<PrefabManager>().col == j)
+                                    if (i.GetComponent<PrefabManager>().row == row2 && i.GetComponent<PrefabManager>().col == j)
                                     {
                                         Debug.Log("if condition works");
                                         BetweenObjects.Add(i);
@@ -1139,7 +1139,7 @@ public class TileGrid : MonoBehaviour
                             }
 
                         }
-                        for (int m = rowStart2 + 1; m <= col2; m++)
+                        for (int m = rowStart2 + 1; m <= row2; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -1152,7 +1152,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = rowEnd2 + 1; m <= col2; m++)
+                        for (int m = rowEnd2 + 1; m <= row2; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -1177,8 +1177,8 @@ public class TileGrid : MonoBehaviour
                             objectFound2 = false;
                             break; // If no object is found in the next pair of rows, exit the loop
                         }
-                        col2 = col2 + 1;
-                        Debug.Log("Row = " + col2);
+                        row2 = row2 + 1;
+                        Debug.Log("Row = " + row2);
                     }
                     Debug.Log("Obj found = " + objectFound2);
                     if (!objectFound2)
@@ -1203,18 +1203,18 @@ public class TileGrid : MonoBehaviour
 
                     int colStart3 = ClickedObject[0].GetComponent<PrefabManager>().col;
                     int colEnd3 = ClickedObject[1].GetComponent<PrefabManager>().col;
-                    int col4 = ClickedObject[1].GetComponent<PrefabManager>().row - 1;
+                    int row4 = ClickedObject[1].GetComponent<PrefabManager>().row - 1;
 
-                    while (col4 >= 0)
+                    while (row4 >= 0)
                     {
                         objectFound3 = false;
-                        if (col4 >= 2)
+                        if (row4 >= 2)
                         {
                             for (int j = colStart3; j <= colEnd3; j++)
                             {
                                 foreach (GameObject i in AllGeneratedObjects)
                                 {
-                                    if (i.GetComponent<PrefabManager>().row == col4 && i.GetComponent<PrefabManager>().col == j)
+                                    if (i.GetComponent<PrefabManager>().row == row4 && i.GetComponent<PrefabManager>().col == j)
                                     {
                                         Debug.Log("if condition works");
                                         BetweenObjects.Add(i);
@@ -1223,7 +1223,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = col4; m < rowStart3; m++)
+                        for (int m = row4; m < rowStart3; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -1235,7 +1235,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = col4; m < rowEnd3; m++)
+                        for (int m = row4; m < rowEnd3; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -1258,8 +1258,8 @@ public class TileGrid : MonoBehaviour
                             objectFound3 = false;
                             break; // If no object is found in the next pair of rows, exit the loop
                         }
-                        col4 = col4 - 1;
-                        Debug.Log("Row = " + col4);
+                        row4 = row4 - 1;
+                        Debug.Log("Row = " + row4);
                     }
                     Debug.Log("Obj found = " + objectFound3);
                     if (!objectFound3)
@@ -1276,21 +1276,21 @@ public class TileGrid : MonoBehaviour
                         return;
                     }
                     Debug.Log("els");
-                    int rowStart4ss = ClickedObject[0].GetComponent<PrefabManager>().row;
-                    int rowEnd4ss = ClickedObject[1].GetComponent<PrefabManager>().row;
+                    int rowStart4 = ClickedObject[0].GetComponent<PrefabManager>().row;
+                    int rowEnd4 = ClickedObject[1].GetComponent<PrefabManager>().row;
 
-                    int colStart4ss = ClickedObject[0].GetComponent<PrefabManager>().col;
-                    int colEnd4ss = ClickedObject[1].GetComponent<PrefabManager>().col;
-                    int col5ss = ClickedObject[0].GetComponent<PrefabManager>().row - 1;
+                    int colStart4 = ClickedObject[0].GetComponent<PrefabManager>().col;
+                    int colEnd4 = ClickedObject[1].GetComponent<PrefabManager>().col;
+                    int row5 = ClickedObject[0].GetComponent<PrefabManager>().row - 1;
 
-                    while (col5ss > rowEnd4ss)
+                    while (row5 > rowEnd4)
                     {
                         objectFound3 = false;
-                        for (int j = colStart4ss; j <= colEnd4ss; j++)
+                        for (int j = colStart4; j <= colEnd4; j++)
                         {
                             foreach (GameObject i in AllGeneratedObjects)
                             {
-                                if (i.GetComponent<PrefabManager>().row == col5ss && i.GetComponent<PrefabManager>().col == j)
+                                if (i.GetComponent<PrefabManager>().row == row5 && i.GetComponent<PrefabManager>().col == j)
                                 {
                                     Debug.Log("if works");
                                     BetweenObjects.Add(i);
@@ -1298,7 +1298,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = rowStart4ss - 1; m >= col5ss; m--)
+                        for (int m = rowStart4 - 1; m >= row5; m--)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -1310,7 +1310,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = col5ss; m > rowEnd4ss; m--)
+                        for (int m = row5; m > rowEnd4; m--)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -1324,17 +1324,17 @@ public class TileGrid : MonoBehaviour
                         }
                         if (objectFound3)
                         {
-                            Debug.Log("Objects found between rows " + rowStart4ss + " and " + (rowStart4ss + 1));
+                            Debug.Log("Objects found between rows " + rowStart4 + " and " + (rowStart4 + 1));
                             BetweenObjects.Clear();
                         }
                         else
                         {
-                            Debug.Log("No objects between rows " + rowStart4ss + " and " + (rowStart4ss + 1));
+                            Debug.Log("No objects between rows " + rowStart4 + " and " + (rowStart4 + 1));
                             objectFound3 = false;
                             break; // If no object is found in the next pair of rows, exit the loop
                         }
-                        col5ss = col5ss - 1;
-                        Debug.Log("Row = " + colStart4ss);
+                        row5 = row5 - 1;
+                        Debug.Log("Row = " + colStart4);
                     }
                     if (!objectFound3)
                     {
@@ -1748,18 +1748,18 @@ public class TileGrid : MonoBehaviour
 
                     int colStart2 = ClickedObject[0].GetComponent<PrefabManager>().col;
                     int colEnd2 = ClickedObject[1].GetComponent<PrefabManager>().col;
-                    int col2 = ClickedObject[1].GetComponent<PrefabManager>().row + 1;
+                    int row2 = ClickedObject[1].GetComponent<PrefabManager>().row + 1;
 
-                    while (col2 <= 7)
+                    while (row2 <= 7)
                     {
                         objectFound2 = false;
-                        if (col2 <= 5)
+                        if (row2 <= 5)
                         {
                             for (int j = colEnd2; j <= colStart2; j++)
                             {
                                 foreach (GameObject i in AllGeneratedObjects)
                                 {
-                                    if (i.GetComponent<PrefabManager>().row == col2 && i.GetComponent<PrefabManager>().col == j)
+                                    if (i.GetComponent<PrefabManager>().row == row2 && i.GetComponent<PrefabManager>().col == j)
                                     {
                                         Debug.Log("if condition works");
                                         BetweenObjects.Add(i);
@@ -1768,7 +1768,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = rowStart2 + 1; m <= col2; m++)
+                        for (int m = rowStart2 + 1; m <= row2; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -1781,7 +1781,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = rowEnd2 + 1; m <= col2; m++)
+                        for (int m = rowEnd2 + 1; m <= row2; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -1806,8 +1806,8 @@ public class TileGrid : MonoBehaviour
                             objectFound2 = false;
                             break; // If no object is found in the next pair of rows, exit the loop
                         }
-                        col2 = col2 + 1;
-                        Debug.Log("Row = " + col2);
+                        row2 = row2 + 1;
+                        Debug.Log("Row = " + row2);
                     }
                     Debug.Log("Obj found = " + objectFound2);
                     if (!objectFound2)
@@ -1831,18 +1831,18 @@ public class TileGrid : MonoBehaviour
 
                     int colStart3 = ClickedObject[0].GetComponent<PrefabManager>().col;
                     int colEnd3 = ClickedObject[1].GetComponent<PrefabManager>().col;
-                    int col4 = ClickedObject[0].GetComponent<PrefabManager>().row - 1;
+                    int row4 = ClickedObject[0].GetComponent<PrefabManager>().row - 1;
 
-                    while (col4 >= 0)
+                    while (row4 >= 0)
                     {
                         objectFound3 = false;
-                        if (col4 >= 2)
+                        if (row4 >= 2)
                         {
                             for (int j = colEnd3; j <= colStart3; j++)
                             {
                                 foreach (GameObject i in AllGeneratedObjects)
                                 {
-                                    if (i.GetComponent<PrefabManager>().row == col4 && i.GetComponent<PrefabManager>().col == j)
+                                    if (i.GetComponent<PrefabManager>().row == row4 && i.GetComponent<PrefabManager>().col == j)
                                     {
                                         Debug.Log("if condition works");
                                         BetweenObjects.Add(i);
@@ -1851,7 +1851,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = col4; m < rowStart3; m++)
+                        for (int m = row4; m < rowStart3; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -1863,7 +1863,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = col4; m < rowEnd3; m++)
+                        for (int m = row4; m < rowEnd3; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -1886,8 +1886,8 @@ public class TileGrid : MonoBehaviour
                             objectFound3 = false;
                             break; // If no object is found in the next pair of rows, exit the loop
                         }
-                        col4 = col4 - 1;
-                        Debug.Log("Row = " + col4);
+                        row4 = row4 - 1;
+                        Debug.Log("Row = " + row4);
                     }
                     Debug.Log("Obj found = " + objectFound3);
                     if (!objectFound3)
@@ -1910,15 +1910,15 @@ public class TileGrid : MonoBehaviour
 
                     int colStart4 = ClickedObject[0].GetComponent<PrefabManager>().col;
                     int colEnd4 = ClickedObject[1].GetComponent<PrefabManager>().col;
-                    int col5 = ClickedObject[0].GetComponent<PrefabManager>().row + 1;
-                    while (col5 < ClickedObject[1].GetComponent<PrefabManager>().row)
+                    int row5 = ClickedObject[0].GetComponent<PrefabManager>().row + 1;
+                    while (row5 < ClickedObject[1].GetComponent<PrefabManager>().row)
                     {
                         objectFound3 = false;
                         for (int j = colEnd4; j <= colStart4; j++)
                         {
                             foreach (GameObject i in AllGeneratedObjects)
                             {
-                                if (i.GetComponent<PrefabManager>().row == col5 && i.GetComponent<PrefabManager>().col == j)
+                                if (i.GetComponent<PrefabManager>().row == row5 && i.GetComponent<PrefabManager>().col == j)
                                 {
                                     Debug.Log("if works");
                                     BetweenObjects.Add(i);
@@ -1926,7 +1926,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = rowStart4 + 1; m <= col5; m++)
+                        for (int m = rowStart4 + 1; m <= row5; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -1938,7 +1938,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = col5; m < rowEnd4; m++)
+                        for (int m = row5; m < rowEnd4; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -1961,7 +1961,7 @@ public class TileGrid : MonoBehaviour
                             objectFound3 = false;
                             break; // If no object is found in the next pair of rows, exit the loop
                         }
-                        col5 = col5 + 1;
+                        row5 = row5 + 1;
                         Debug.Log("Row = " + colStart4);
                     }
                     if (!objectFound3)
@@ -2461,15 +2461,15 @@ public class TileGrid : MonoBehaviour
 
                     int colStart5 = ClickedObject[0].GetComponent<PrefabManager>().col;
                     int colEnd5 = ClickedObject[1].GetComponent<PrefabManager>().col;
-                    int col6 = ClickedObject[0].GetComponent<PrefabManager>().row + 1;
-                    while (col6 < ClickedObject[1].GetComponent<PrefabManager>().row)
+                    int row6 = ClickedObject[0].GetComponent<PrefabManager>().row + 1;
+                    while (row6 < ClickedObject[1].GetComponent<PrefabManager>().row)
                     {
                         objectFound = false;
                         for (int j = colStart5; j <= colEnd5; j++)
                         {
                             foreach (GameObject i in AllGeneratedObjects)
                             {
-                                if (i.GetComponent<PrefabManager>().row == col6 && i.GetComponent<PrefabManager>().col == j)
+                                if (i.GetComponent<PrefabManager>().row == row6 && i.GetComponent<PrefabManager>().col == j)
                                 {
                                     Debug.Log("if works");
                                     BetweenObjects.Add(i);
@@ -2477,7 +2477,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = rowStart5 + 1; m <= col6; m++)
+                        for (int m = rowStart5 + 1; m <= row6; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -2489,7 +2489,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = col6; m < rowEnd5; m++)
+                        for (int m = row6; m < rowEnd5; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -2512,7 +2512,7 @@ public class TileGrid : MonoBehaviour
                             objectFound = false;
                             break; // If no object is found in the next pair of rows, exit the loop
                         }
-                        col6 = col6 + 1;
+                        row6 = row6 + 1;
                         Debug.Log("Row = " + col);
                     }
                     Debug.Log("Obj found = " + objectFound);
@@ -2762,18 +2762,18 @@ public class TileGrid : MonoBehaviour
 
                     int colStart2 = ClickedObject[0].GetComponent<PrefabManager>().col;
                     int colEnd2 = ClickedObject[1].GetComponent<PrefabManager>().col;
-                    int col2 = ClickedObject[1].GetComponent<PrefabManager>().row + 1;
+                    int row2 = ClickedObject[1].GetComponent<PrefabManager>().row + 1;
 
-                    while (col2 <= 7)
+                    while (row2 <= 7)
                     {
                         objectFound2 = false;
-                        if (col2 <= 5)
+                        if (row2 <= 5)
                         {
                             for (int j = colStart2; j <= colEnd2; j++)
                             {
                                 foreach (GameObject i in AllGeneratedObjects)
                                 {
-                                    if (i.GetComponent<PrefabManager>().row == col2 && i.GetComponent<PrefabManager>().col == j)
+                                    if (i.GetComponent<PrefabManager>().row == row2 && i.GetComponent<PrefabManager>().col == j)
                                     {
                                         Debug.Log("if condition works");
                                         BetweenObjects.Add(i);
@@ -2782,7 +2782,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = rowStart2 + 1; m <= col2; m++)
+                        for (int m = rowStart2 + 1; m <= row2; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -2795,7 +2795,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = rowEnd2 + 1; m <= col2; m++)
+                        for (int m = rowEnd2 + 1; m <= row2; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -2820,8 +2820,8 @@ public class TileGrid : MonoBehaviour
                             objectFound2 = false;
                             break; // If no object is found in the next pair of rows, exit the loop
                         }
-                        col2 = col2 + 1;
-                        Debug.Log("Row = " + col2);
+                        row2 = row2 + 1;
+                        Debug.Log("Row = " + row2);
                     }
                     Debug.Log("Obj found = " + objectFound2);
                     if (!objectFound2)
@@ -2844,18 +2844,18 @@ public class TileGrid : MonoBehaviour
 
                     int colStart3 = ClickedObject[0].GetComponent<PrefabManager>().col;
                     int colEnd3 = ClickedObject[1].GetComponent<PrefabManager>().col;
-                    int col4 = ClickedObject[0].GetComponent<PrefabManager>().row - 1;
+                    int row4 = ClickedObject[0].GetComponent<PrefabManager>().row - 1;
 
-                    while (col4 >= 0)
+                    while (row4 >= 0)
                     {
                         objectFound3 = false;
-                        if (col4 >= 2)
+                        if (row4 >= 2)
                         {
                             for (int j = colStart3; j <= colEnd3; j++)
                             {
                                 foreach (GameObject i in AllGeneratedObjects)
                                 {
-                                    if (i.GetComponent<PrefabManager>().row == col4 && i.GetComponent<PrefabManager>().col == j)
+                                    if (i.GetComponent<PrefabManager>().row == row4 && i.GetComponent<PrefabManager>().col == j)
                                     {
                                         Debug.Log("if condition works");
                                         BetweenObjects.Add(i);
@@ -2864,7 +2864,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = col4; m < rowStart3; m++)
+                        for (int m = row4; m < rowStart3; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -2876,7 +2876,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = col4; m < rowEnd3; m++)
+                        for (int m = row4; m < rowEnd3; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -2899,8 +2899,8 @@ public class TileGrid : MonoBehaviour
                             objectFound3 = false;
                             break; // If no object is found in the next pair of rows, exit the loop
                         }
-                        col4 = col4 - 1;
-                        Debug.Log("Row = " + col4);
+                        row4 = row4 - 1;
+                        Debug.Log("Row = " + row4);
                     }
                     Debug.Log("Obj found = " + objectFound3);
                     if (!objectFound3)
@@ -3086,18 +3086,18 @@ public class TileGrid : MonoBehaviour
 
                     int colStart2 = ClickedObject[1].GetComponent<PrefabManager>().col;
                     int colEnd2 = ClickedObject[0].GetComponent<PrefabManager>().col;
-                    int col2 = ClickedObject[1].GetComponent<PrefabManager>().row - 1;
+                    int row2 = ClickedObject[1].GetComponent<PrefabManager>().row - 1;
 
-                    while (col2 >= 0)
+                    while (row2 >= 0)
                     {
                         objectFound2 = false;
-                        if (col2 >= 2)
+                        if (row2 >= 2)
                         {
                             for (int j = colStart2; j <= colEnd2; j++)
                             {
                                 foreach (GameObject i in AllGeneratedObjects)
                                 {
-                                    if (i.GetComponent<PrefabManager>().row == col2 && i.GetComponent<PrefabManager>().col == j)
+                                    if (i.GetComponent<PrefabManager>().row == row2 && i.GetComponent<PrefabManager>().col == j)
                                     {
                                         Debug.Log("if condition works");
                                         BetweenObjects.Add(i);
@@ -3106,7 +3106,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = col2; m < rowStart2; m++)
+                        for (int m = row2; m < rowStart2; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -3118,7 +3118,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = col2; m < rowEnd2; m++)
+                        for (int m = row2; m < rowEnd2; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -3141,8 +3141,8 @@ public class TileGrid : MonoBehaviour
                             objectFound2 = false;
                             break; // If no object is found in the next pair of rows, exit the loop
                         }
-                        col2 = col2 - 1;
-                        Debug.Log("Row = " + col2);
+                        row2 = row2 - 1;
+                        Debug.Log("Row = " + row2);
                     }
                     Debug.Log("Obj found = " + objectFound2);
                     if (!objectFound2)
@@ -3264,15 +3264,15 @@ public class TileGrid : MonoBehaviour
 
                     int colStart3 = ClickedObject[0].GetComponent<PrefabManager>().col;
                     int colEnd3 = ClickedObject[1].GetComponent<PrefabManager>().col;
-                    int col4 = ClickedObject[1].GetComponent<PrefabManager>().row + 1;
-                    while (col4 <= ClickedObject[0].GetComponent<PrefabManager>().row)
+                    int row4 = ClickedObject[1].GetComponent<PrefabManager>().row + 1;
+                    while (row4 <= ClickedObject[0].GetComponent<PrefabManager>().row)
                     {
                         objectFound3 = false;
                         for (int j = colEnd3; j <= colStart3; j++)
                         {
                             foreach (GameObject i in AllGeneratedObjects)
                             {
-                                if (i.GetComponent<PrefabManager>().row == col4 && i.GetComponent<PrefabManager>().col == j)
+                                if (i.GetComponent<PrefabManager>().row == row4 && i.GetComponent<PrefabManager>().col == j)
                                 {
                                     Debug.Log("if works");
                                     BetweenObjects.Add(i);
@@ -3280,7 +3280,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = rowStart3 + 1; m <= col4; m++)
+                        for (int m = rowStart3 + 1; m <= row4; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -3292,7 +3292,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = col4; m < rowEnd3; m++)
+                        for (int m = row4; m < rowEnd3; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -3315,7 +3315,7 @@ public class TileGrid : MonoBehaviour
                             objectFound3 = false;
                             break; // If no object is found in the next pair of rows, exit the loop
                         }
-                        col4 = col4 + 1;
+                        row4 = row4 + 1;
                         Debug.Log("Row = " + colStart3);
                     }
                     Debug.Log("Obj found = " + objectFound3);
@@ -3566,18 +3566,18 @@ public class TileGrid : MonoBehaviour
 
                     int colStart5 = ClickedObject[1].GetComponent<PrefabManager>().col;
                     int colEnd5 = ClickedObject[0].GetComponent<PrefabManager>().col;
-                    int col6 = ClickedObject[0].GetComponent<PrefabManager>().row + 1;
+                    int row6 = ClickedObject[0].GetComponent<PrefabManager>().row + 1;
 
-                    while (col6 <= 7)
+                    while (row6 <= 7)
                     {
                         objectFound5 = false;
-                        if (col6 <= 5)
+                        if (row6 <= 5)
                         {
                             for (int j = colStart5; j <= colEnd5; j++)
                             {
                                 foreach (GameObject i in AllGeneratedObjects)
                                 {
-                                    if (i.GetComponent<PrefabManager>().row == col6 && i.GetComponent<PrefabManager>().col == j)
+                                    if (i.GetComponent<PrefabManager>().row == row6 && i.GetComponent<PrefabManager>().col == j)
                                     {
                                         Debug.Log("if condition works");
                                         BetweenObjects.Add(i);
@@ -3586,7 +3586,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = rowStart5 + 1; m <= col6; m++)
+                        for (int m = rowStart5 + 1; m <= row6; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -3599,7 +3599,7 @@ public class TileGrid : MonoBehaviour
                                 }
                             }
                         }
-                        for (int m = rowEnd5 + 1; m <= col6; m++)
+                        for (int m = rowEnd5 + 1; m <= row6; m++)
                         {
                             foreach (GameObject n in AllGeneratedObjects)
                             {
@@ -3624,8 +3624,8 @@ public class TileGrid : MonoBehaviour
                             objectFound5 = false;
                             break; // If no object is found in the next pair of rows, exit the loop
                         }
-                        col6 = col6 + 1;
-                        Debug.Log("Row = " + col6);
+                        row6 = row6 + 1;
+                        Debug.Log("Row = " + row6);
                     }
                     Debug.Log("Obj found = " + objectFound5);
                     if (!objectFound5)

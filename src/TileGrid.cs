@@ -616,7 +616,7 @@ public class TileGrid : MonoBehaviour
                     // First left condition
                     BetweenObjects.Clear();
                     int colStart = ClickedObject[1].GetComponent<PrefabManager>().col;
-                    int colEnd = ClickedObject[1].GetComponent<PrefabManager>().row;
+                    int rowEnd = ClickedObject[1].GetComponent<PrefabManager>().row;
                     int row = ClickedObject[0].GetComponent<PrefabManager>().row;
                     int col = ClickedObject[1].GetComponent<PrefabManager>().col - 1;
                     bool objectFound = false;
@@ -627,7 +627,7 @@ public class TileGrid : MonoBehaviour
                         objectFound = false;
                         if (k >= 2)
                         {
-                            for (int j = row; j <= colEnd; j++)
+                            for (int j = row; j <= rowEnd; j++)
                             {
                                 foreach (GameObject i in AllGeneratedObjects)
                                 {
@@ -688,7 +688,7 @@ public class TileGrid : MonoBehaviour
                     Debug.Log("first else");
                     BetweenObjects.Clear();
                     int colStart2 = ClickedObject[1].GetComponent<PrefabManager>().col;
-                    int colEnd2 = ClickedObject[1].GetComponent<PrefabManager>().row;
+                    int rowEnd2 = ClickedObject[1].GetComponent<PrefabManager>().row;
                     int row2 = ClickedObject[0].GetComponent<PrefabManager>().row;
                     int col2 = ClickedObject[1].GetComponent<PrefabManager>().col + 1;
                     bool objectFound2 = false;
@@ -700,7 +700,7 @@ public class TileGrid : MonoBehaviour
                         objectFound2 = false;
                         if (col2 <= 11)
                         {
-                            for (int j = row2; j <= colEnd2; j++)
+                            for (int j = row2; j <= rowEnd2; j++)
                             {
                                 foreach (GameObject i in AllGeneratedObjects)
                                 {
@@ -804,7 +804,7 @@ public class TileGrid : MonoBehaviour
                     // First left condition
                     BetweenObjects.Clear();
                     int colStart = ClickedObject[0].GetComponent<PrefabManager>().col;
-                    int colEnd = ClickedObject[0].GetComponent<PrefabManager>().row;
+                    int rowEnd = ClickedObject[0].GetComponent<PrefabManager>().row;
                     int row = ClickedObject[1].GetComponent<PrefabManager>().row;
                     int col = ClickedObject[0].GetComponent<PrefabManager>().col - 1;
                     bool objectFound = false;
@@ -815,7 +815,7 @@ public class TileGrid : MonoBehaviour
                         objectFound = false;
                         if (k >= 2)
                         {
-                            for (int j = row; j <= colEnd; j++)
+                            for (int j = row; j <= rowEnd; j++)
                             {
                                 foreach (GameObject i in AllGeneratedObjects)
                                 {
@@ -876,7 +876,7 @@ public class TileGrid : MonoBehaviour
                     Debug.Log("first else");
                     BetweenObjects.Clear();
                     int colStart2 = ClickedObject[0].GetComponent<PrefabManager>().col;
-                    int colEnd2 = ClickedObject[0].GetComponent<PrefabManager>().row;
+                    int rowEnd2 = ClickedObject[0].GetComponent<PrefabManager>().row;
                     int row2 = ClickedObject[1].GetComponent<PrefabManager>().row;
                     int col2 = ClickedObject[0].GetComponent<PrefabManager>().col + 1;
                     bool objectFound2 = false;
@@ -888,7 +888,7 @@ public class TileGrid : MonoBehaviour
                         objectFound2 = false;
                         if (col2 <= 11)
                         {
-                            for (int j = row2; j <= colEnd2; j++)
+                            for (int j = row2; j <= rowEnd2; j++)
                             {
                                 foreach (GameObject i in AllGeneratedObjects)
                                 {

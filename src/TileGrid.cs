@@ -961,7 +961,7 @@ public class TileGrid : MonoBehaviour
                 if (ClickedObject[0].GetComponent<PrefabManager>().row > ClickedObject[1].GetComponent<PrefabManager>().row &&
                     ClickedObject[0].GetComponent<PrefabManager>().col < ClickedObject[1].GetComponent<PrefabManager>().col)
                 {
-                    Debug.Log("Right down "); /* Done for left Right */
+                    Debug.Log("Right down ");
 
                     for (int i = ClickedObject[0].GetComponent<PrefabManager>().col + 1; i <= ClickedObject[1].GetComponent<PrefabManager>().col; i++)
                     {
@@ -1196,7 +1196,6 @@ public class TileGrid : MonoBehaviour
                     }
 
                     Debug.Log("els222");
-                    // 3rd Case Here
                     bool objectFound3 = false;
                     int rowStart3 = ClickedObject[0].GetComponent<PrefabManager>().row;
                     int rowEnd3 = ClickedObject[1].GetComponent<PrefabManager>().row;

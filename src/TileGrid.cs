@@ -14,7 +14,6 @@ public class TileGrid : MonoBehaviour
     [SerializeField] private List<GameObject> ClickedObject;
     [SerializeField] private List<GameObject> BetweenObjects;
     public float cellSize = 1f;
-    bool check;
     public Transform parentTransform; // Assign your parent object in the Inspector
     int IntName;
     public GameObject linePrefab; // Assign the prefab in the Inspector
@@ -33,7 +32,7 @@ public class TileGrid : MonoBehaviour
                     SpriteCheckingFun(obj);
                 });
                 obj.transform.localPosition = new Vector3((j * 140) - 900, (i * 140) - 500, 0f);
-                obj.transform.GetChild(1).GetComponent<TextMeshProUGUI>().text = (i).ToString();
+                obj.transform.GetChild(1).GetComponent<TextMeshProUGUI>().text = i.ToString();
                 obj.transform.GetChild(2).GetComponent<TextMeshProUGUI>().text = j.ToString();
                 obj.transform.GetComponent<PrefabManager>().row = i;
                 obj.transform.GetComponent<PrefabManager>().col = j;
@@ -119,9 +118,7 @@ public class TileGrid : MonoBehaviour
                 if (((ClickedObject[0].GetComponent<PrefabManager>().row == 1 && ClickedObject[1].GetComponent<PrefabManager>().row == 1) ||
                     (ClickedObject[0].GetComponent<PrefabManager>().col == 1 && ClickedObject[1].GetComponent<PrefabManager>().col == 1)))
                 {
-                    Vector3 worldPosition1 = ClickedObject[0].transform.position;
-                    Vector3 worldPosition2 = ClickedObject[1].transform.position;
-                    DrawLineBetweenObjects(worldPosition1, worldPosition2);
+                    DrawLineBetweenObjects(ClickedObject[0].transform.position, ClickedObject[1].transform.position);
                     Destroy(ClickedObject[0]);
                     Destroy(ClickedObject[1]);
                     AllGeneratedObjects.Remove(ClickedObject[0]);
